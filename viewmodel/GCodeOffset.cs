@@ -1,0 +1,4 @@
+namespace alvonix.ecv.viewmodel {
+public class GCodeOffset:ViewModel {
+}
+}

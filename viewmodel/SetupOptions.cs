@@ -1,0 +1,7 @@
+namespace alvonix.ecv.viewmodel {
+public class SetupOptions:ViewModel {
+	string _vcTemplate,_vcToolLib;
+	public string vcTemplate { get => _vcTemplate; set => set(ref _vcTemplate,value); }
+	public string vcToolLib { get => _vcToolLib; set => set(ref _vcToolLib,value); }
+}
+}

@@ -1,0 +1,3 @@
+namespace alvonix.ecv.viewmodel {
+public enum ToolLibrarySource { TdmSource, VcSource }
+}
