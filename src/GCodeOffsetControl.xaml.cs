@@ -41,6 +41,7 @@ public partial class GCodeOffsetControl:System.Windows.Controls.UserControl,INot
 	void addOffset(object sender,RoutedEventArgs e) {
 		// Appends a default-constructed offset at the end of the list.
 		ItemsSource.Add(new GCodeOffset());
+		notify("ItemsSource");
 	}
 	void removeOffsets(object sender,RoutedEventArgs e) {
 		ListBox list=(ListBox)FindName("GCodeOffsets");
@@ -50,6 +51,7 @@ public partial class GCodeOffsetControl:System.Windows.Controls.UserControl,INot
 			ListBoxItem item=(ListBoxItem)list.ItemContainerGenerator.ContainerFromIndex(i);
 			if(item!=null && item.IsSelected) ItemsSource.RemoveAt(i);
 		}
+		notify("ItemsSource");
 	}
 	// Implementation of INotifyPropertyChanged
 	public event PropertyChangedEventHandler PropertyChanged;

@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using alvonix.ecv.viewmodel;
 
@@ -5,6 +6,7 @@ namespace alvonix.ecv.view {
 public partial class PreferencesDialog:Window {
 	public PreferencesDialog(Preferences prefs) {
 		InitializeComponent();
+		defToolLibSrc.ItemsSource=Enum.GetValues(typeof(ToolLibrarySource));
 		DataContext=prefs;
 	}
 	void browseDirectory(object sender,RoutedEventArgs e) {

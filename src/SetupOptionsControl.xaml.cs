@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using alvonix.ecv.viewmodel;
 
@@ -5,6 +6,7 @@ namespace alvonix.ecv.view {
 public partial class SetupOptionsControl:Control {
 	public SetupOptionsControl() {
 		InitializeComponent();
+		toolLibSrc.ItemsSource=Enum.GetValues(typeof(ToolLibrarySource));
 	}
 	void browseTemplate(object sender,RoutedEventArgs e) {
 		opts.vcTemplate=Browser.file("_Setup Template","_Project file","*.VcProject",opts.vcTemplate);

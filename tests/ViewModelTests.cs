@@ -30,4 +30,16 @@ public class ViewModelTests {
 		}
 		finally { ViewModel.useRelativePaths(false); }
 	}
+	[Fact]
+	public void gCodeOffsetErrorNamesTheFirstEmptyField() {
+		// GCodeOffsetControl reads the error through the base class.
+		GCodeOffset off=new GCodeOffset();
+		ViewModel vm=off;
+		Assert.Equal("The subsystem is not set.",vm.Error);
+		off.subsystem="Spindle";
+		off.csys="G54";
+		Assert.Equal("The component is not set.",vm.Error);
+		off.comp="Tool";
+		Assert.Null(vm.Error);
+	}
 }
