@@ -85,8 +85,8 @@ public partial class FileListControl:System.Windows.Controls.UserControl,INotify
 	void notify(string prop) {
 		if(PropertyChanged!=null) {
 			// Error is raised with every change so bound validation re-reads it.
-			PropertyChanged(ItemsSource,new PropertyChangedEventArgs(prop));
-			PropertyChanged(ItemsSource,new PropertyChangedEventArgs("Error"));
+			PropertyChanged(this,new PropertyChangedEventArgs(prop));
+			PropertyChanged(this,new PropertyChangedEventArgs("Error"));
 		}
 	}
 	// Implementation of IDataErrorInfo
