@@ -64,10 +64,9 @@ public partial class GCodeOffsetControl:System.Windows.Controls.UserControl,INot
 	// Implementation of IDataErrorInfo
 	public string Error {
 		get {
-			// Reports the first non-blank error among the offsets, in list order. The cast
-			// requires every GCodeOffset to be a ViewModel.
+			// Reports the first non-blank error among the offsets, in list order.
 			foreach(GCodeOffset off in ItemsSource) {
-				string diag=((ViewModel)off).Error;
+				string diag=off.Error;
 				if(!string.IsNullOrWhiteSpace(diag)) return diag;
 			}
 			return null;
