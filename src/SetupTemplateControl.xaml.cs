@@ -1,11 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Markup;
 using alvonix.ecv.viewmodel;
 
 namespace alvonix.ecv.view
 {
-  public partial class SetupTemplateControl: UserControl, IComponentConnector
+  public partial class SetupTemplateControl: UserControl
   {
     public SetupTemplateControl ()
     {
